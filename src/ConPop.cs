@@ -635,6 +635,7 @@ public class ConPop : MonoBehaviour {
       // fisher's vibration bite cue that the player must touch.
       GameVar.FISHER_ASK_TOGETHER = true;
       GameVar.FISHER_VIVE_START = true;
+      aUIManager.aFisher.Start_Vive();
     } else if (sort.Equals("hangang_naksikkun03")) {
       GameVar.FISHER_ANSWER_HOWTO_SEOUL = true;
     } else if (sort.Equals("hangang_naksikkun04")) {
