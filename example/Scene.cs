@@ -238,33 +238,34 @@ public static class Scene
 		}
 	}
 
-	/// <summary>Plays one typed command, then one frame.</summary>
+	/// <summary>Plays one typed command in the next frame, as Unity's event system does; wait runs the game first.</summary>
 	public static void Do(string line)
 	{
 		string[] words = line.Trim().Split(' ', 4, StringSplitOptions.RemoveEmptyEntries);
 		if (words.Length == 0) return;
-		GameObject target = words.Length > 1 ? GameObject.Find(words[1]) : null;
-		switch (words[0])
+		if (words[0] == "wait" && words.Length == 2 && float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds))
 		{
-			case "click" when words.Length >= 3:
-			case "hide" when words.Length == 2:
+			Engine.Run(seconds);
+			words[0] = "";
+		}
+		if (words[0] == "touch") Engine.Tap();
+		Engine.Frame(() =>
+		{
+			GameObject target = words.Length > 1 ? GameObject.Find(words[1]) : null;
+			if ((words[0] == "click" && words.Length >= 3) || (words[0] == "hide" && words.Length == 2))
+			{
 				if (target == null) Console.WriteLine("no active object named " + words[1]);
 				else if (words[0] == "hide") target.SetActive(false);
 				else target.SendMessage(words[2], words.Length > 3 ? words[3] : null);
-				break;
-			case "touch":
-				Engine.Tap();
-				break;
-			case "wait" when words.Length == 2 && float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds):
-				Engine.Run(seconds);
-				break;
-			case "show":
+			}
+			else if (words[0] == "show")
+			{
 				foreach (string shown in Screen()) Console.WriteLine(shown);
-				break;
-			default:
+			}
+			else if (words[0] != "" && words[0] != "touch")
+			{
 				Console.WriteLine("unknown command: " + line.Trim());
-				break;
-		}
-		Engine.Frame();
+			}
+		});
 	}
 }

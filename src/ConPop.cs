@@ -632,7 +632,8 @@ public class ConPop : MonoBehaviour {
       GameVar.HANGANG_ASK_NASIKKUN = true;
     } else if (sort.Equals("hangang_naksikkun02")) {
       // Agreeing to hold the rod sets two flags at once: the request itself, and the start of the
-      // fisher's vibration bite cue that the player must touch.
+      // fisher's vibration bite cue that the player must touch. The fisher's own Start ran before the
+      // flag was set, so his shaking is started here.
       GameVar.FISHER_ASK_TOGETHER = true;
       GameVar.FISHER_VIVE_START = true;
       aUIManager.aFisher.Start_Vive();

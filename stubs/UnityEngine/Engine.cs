@@ -11,7 +11,8 @@ namespace UnityEngine
 {
 	public static class Engine
 	{
-		public const float step = 0.02f;
+		const int fps = 50;
+		public const float step = 1f / fps;
 		public static readonly List<Exception> errors = new List<Exception>();
 		static readonly List<GameObject> roots = new List<GameObject>();
 		internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
@@ -172,11 +173,14 @@ namespace UnityEngine
 			return copy;
 		}
 
-		/// <summary>One frame: Start for new scripts, 2D physics, Update, due Invokes and coroutines, LateUpdate, due destroys.</summary>
-		public static void Frame()
+		/// <summary>
+		/// One frame: Start for new scripts, the player's input (as Unity's event system, after Start),
+		/// 2D physics, Update, due Invokes and coroutines, LateUpdate, due destroys.
+		/// </summary>
+		public static void Frame(Action input = null)
 		{
 			frame++;
-			now = frame * (double)step;
+			now = frame / (double)fps;
 			Time.time = (float)now;
 			Input.touchCount = tap ? 1 : 0;
 			foreach (MonoBehaviour mb in behaviours.ToArray())
@@ -186,6 +190,7 @@ namespace UnityEngine
 					Call(mb, "Start", null, false, out object r);
 					if (r is IEnumerator e) mb.StartCoroutine(e);
 				}
+			input?.Invoke();
 			Physics2DStep();
 			foreach (MonoBehaviour mb in behaviours.ToArray()) if (mb.live && mb.started) Call(mb, "Update");
 			foreach (Timer i in invokes.ToArray())
@@ -204,7 +209,7 @@ namespace UnityEngine
 
 		public static void Run(float seconds)
 		{
-			for (int n = (int)Math.Round(seconds / step); n > 0; n--) Frame();
+			for (int n = (int)Math.Round(seconds * fps); n > 0; n--) Frame();
 		}
 
 		/// <summary>One tap on the screen during the next frame.</summary>
