@@ -32,8 +32,9 @@ public class JobTests : Play
 		Assert.True(Shows("earn_txt: +5"));
 		Do("wait 0.5");
 		Assert.False(Shows("JungjaTouchManager/earn_txt"));
+		Do("wait 0.5");
 		Assert.Contains("sound: coin", Output);
-		Do("wait 3");
+		Do("wait 2.5");
 		Assert.False(Active("Don(Clone)"));
 	}
 
