@@ -37,6 +37,7 @@ public abstract class Play : IDisposable
 		if (saved != null)
 		{
 			Engine.Reset();
+			PlayerPrefs.DeleteAll();
 			GameVar.Load();
 			saved();
 			PlayerPrefs.SetInt("first_game", 1);
