@@ -266,15 +266,21 @@ public class JobTests : Play
 	public void Job18_SidePanels_RankNeedsSignInSoundsMuteLinksOpenAndTheCouponIsRefused()
 	{
 		Start();
-		Do("click UIManager rank");
+		Do("click UIManager sound_coin", "click UIManager rank");
+		Assert.True(Shows("로그인이 안되어 있습니다"));
+		Do("wait 2.1", "click RankPop Enter_Board");
 		Assert.True(Shows("로그인이 안되어 있습니다"));
 		Do("click UIManager x_rank", "click UIManager item", "click UIManager x_item", "click UIManager env");
 		Assert.True(Active("Env"));
-		Do("click UIManager review", "click UIManager cupon", "click UIManager sound_coin", "click UIManager sound_all");
+		Do("click UIManager review", "click UIManager cupon");
 		Assert.Contains("open: https://play.google.com/store/apps/details?id=com.jallanix.sukja", Output);
 		Assert.Contains("coupon: refused", Output);
 		Assert.True(GameVar.SOUND_COIN_OFF);
-		Assert.Equal(0, AudioListener.volume);
+		Assert.DoesNotContain("sound: coin", Output);
+		Do("click UIManager sound_all");
+		int sounds = Output.Split("sound:").Length;
+		Do("click UIManager x_env");
+		Assert.Equal(sounds, Output.Split("sound:").Length);
 		Assert.Equal(1, GameVar.BBONG_MANA);
 		IgaworksUnityPluginAOS.OnSendCouponSucceed("ok", 1, "gold mana", 10);
 		Assert.Equal("11", Saved("BBONG_MANA"));

@@ -13,8 +13,7 @@ namespace UnityEngine
 
 		public static void Destroy(Object obj, float t = 0f)
 		{
-			GameObject go = obj as GameObject ?? (obj as Component)?.gameObject;
-			if (go != null) Engine.DestroyLater(go, t);
+			if (obj is GameObject go) Engine.DestroyLater(go, t);
 		}
 
 		/// <summary>Copies the GameObject with its children and components into the scene, as Unity does.</summary>
