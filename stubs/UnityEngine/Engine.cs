@@ -42,8 +42,15 @@ namespace UnityEngine
 		public static IEnumerable<GameObject> SceneObjects()
 		{
 			var all = new List<GameObject>();
-			void Walk(Transform t) { all.Add(t.gameObject); foreach (Transform c in t.children) Walk(c); }
-			foreach (GameObject root in roots.ToArray()) Walk(root.transform);
+			foreach (GameObject root in roots.ToArray()) Tree(root, all);
+			return all;
+		}
+
+		/// <summary>Adds the object and everything under it, parents first.</summary>
+		static List<GameObject> Tree(GameObject go, List<GameObject> all)
+		{
+			all.Add(go);
+			foreach (Transform child in go.transform.children) Tree(child.gameObject, all);
 			return all;
 		}
 
@@ -122,16 +129,11 @@ namespace UnityEngine
 		static void DestroyNow(GameObject go)
 		{
 			if (go.destroyed) return;
-			foreach (Transform child in go.transform.children.ToArray()) DestroyNow(child.gameObject);
-			foreach (Component c in go.components)
-			{
-				if (!(c is MonoBehaviour mb)) continue;
-				if (mb.live) { mb.live = false; Call(mb, "OnDisable"); }
-				behaviours.Remove(mb);
-				invokes.RemoveAll(i => i.owner == mb);
-				routines.RemoveAll(r => r.owner == mb);
-			}
 			go.destroyed = true;
+			Refresh(go);
+			var gone = new HashSet<GameObject>(Tree(go, new List<GameObject>()));
+			behaviours.RemoveAll(mb => gone.Contains(mb.gameObject));
+			invokes.RemoveAll(i => gone.Contains(i.owner.gameObject));
 			go.transform.parent?.children.Remove(go.transform);
 			roots.Remove(go);
 		}
