@@ -272,8 +272,8 @@ public class JobTests : Play
 		Assert.True(Shows("로그인이 안되어 있습니다"));
 		Do("click UIManager x_rank", "click UIManager item", "click UIManager x_item", "click UIManager env");
 		Assert.True(Active("Env"));
-		Do("click UIManager review", "click UIManager cupon");
-		Assert.Contains("open: https://play.google.com/store/apps/details?id=com.jallanix.sukja", Output);
+		Do("click UIManager review", "click UIManager other", "click UIManager facebook", "click UIManager cupon");
+		Assert.Equal(3, Output.Split('\n').Where(line => line.StartsWith("open: ")).Distinct().Count());
 		Assert.Contains("coupon: refused", Output);
 		Assert.True(GameVar.SOUND_COIN_OFF);
 		Assert.DoesNotContain("sound: coin", Output);
