@@ -449,7 +449,7 @@ public class JungjaTouchManager : MonoBehaviour {
 			
 			if (Input.GetTouch(i).phase == TouchPhase.Began) {
 				
-				Ray ray = MainCamera.ScreenPointToRay(Input.mousePosition);
+				Ray ray = MainCamera.ScreenPointToRay(Input.GetTouch(i).position);
 				RaycastHit hit;
 				// A tap on an object tagged UI returns, which ends touch handling for the whole
 				// frame.

@@ -17,6 +17,7 @@ public class Kim : MonoBehaviour {
 	}
 
 	public void Soul_Pos_Orin(){
+		GameVar.SOUL_UP = false;
 		me_pos.x = soul_t.position.x;
 		me_pos.y = 101f;
 		me_pos.z = soul_t.position.z;
@@ -26,8 +27,8 @@ public class Kim : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// While SOUL_UP is set, the soul rises 400 units per second; Soul_Pos_Orin returns it to y 101
-	/// and hides it.
+	/// While SOUL_UP is set, the soul rises 400 units per second; Soul_Pos_Orin stops it, returns it
+	/// to y 101 and hides it.
 	/// </summary>
 	void LateUpdate () {
 		if ( GameVar.SOUL_UP ){

@@ -84,13 +84,13 @@ namespace UnityEngine
 	public struct Touch
 	{
 		public TouchPhase phase;
+		public Vector2 position;
 	}
 
 	/// <summary>A tap made by Engine.Tap is one touch that begins in the next frame.</summary>
 	public static class Input
 	{
 		public static int touchCount { get; internal set; }
-		public static Vector3 mousePosition => new Vector3(0, 0, 0);
 		public static Touch GetTouch(int index) => new Touch { phase = TouchPhase.Began };
 	}
 
