@@ -390,15 +390,15 @@ public class JungjaTouchManager : MonoBehaviour {
 	/////////
 	
 	void train(){
-		GameObject clone = (GameObject)Instantiate(Train, Train.transform.position, Train.transform.rotation);
+		Instantiate(Train, Train.transform.position, Train.transform.rotation);
 	}
 	
 	void sheep(){
-		GameObject clone = (GameObject)Instantiate(Sheep, Sheep.transform.position, Sheep.transform.rotation);
+		Instantiate(Sheep, Sheep.transform.position, Sheep.transform.rotation);
 	}
 	
 	void s_train(){
-		GameObject clone = (GameObject)Instantiate(STrain, STrain.transform.position, STrain.transform.rotation);
+		Instantiate(STrain, STrain.transform.position, STrain.transform.rotation);
 	}
 	
 	void s_walker(){
@@ -406,7 +406,7 @@ public class JungjaTouchManager : MonoBehaviour {
 		if ( GameVar.HONGSU ){
 			return;
 		}
-		GameObject clone = (GameObject)Instantiate(SWalker, SWalker.transform.position, SWalker.transform.rotation);
+		Instantiate(SWalker, SWalker.transform.position, SWalker.transform.rotation);
 	}
 	
 	void s_walker01(){
@@ -416,7 +416,7 @@ public class JungjaTouchManager : MonoBehaviour {
 		if ( aUIManager.isActive_EarnPan() ){
 			return;
 		}
-		GameObject clone = (GameObject)Instantiate(SWalker01, SWalker01.transform.position, SWalker01.transform.rotation);
+		Instantiate(SWalker01, SWalker01.transform.position, SWalker01.transform.rotation);
 	}
 	
 	void s_forein(){
@@ -426,7 +426,7 @@ public class JungjaTouchManager : MonoBehaviour {
 		if ( GameVar.RAIN_DROP ){
 			return;
 		}
-		GameObject clone = (GameObject)Instantiate(SForein, SForein.transform.position, SForein.transform.rotation);
+		Instantiate(SForein, SForein.transform.position, SForein.transform.rotation);
 	}
 	
 	void consumer(){
@@ -439,7 +439,7 @@ public class JungjaTouchManager : MonoBehaviour {
 		}
 		
 		// Spawns at consumer_start_pos_t rather than at the prefab's own position.
-		GameObject clone = (GameObject)Instantiate(OfficeConsumer, consumer_start_pos_t.position, OfficeConsumer.transform.rotation);
+		Instantiate(OfficeConsumer, consumer_start_pos_t.position, OfficeConsumer.transform.rotation);
 	}
 	
 	
@@ -489,22 +489,22 @@ public class JungjaTouchManager : MonoBehaviour {
 		if ( GameVar.TONGRO_01 ){
 			//don
 			amount = GameVar.PVC01_LEVEL*GameVar.get_swing_money_pvc01;
-			GameObject clone = (GameObject)Instantiate (Don, don_pos_vec, Don.transform.rotation);
+			Instantiate(Don, don_pos_vec, Don.transform.rotation);
 		}
 		else if ( GameVar.TONGRO_02 ){
 			//gold
 			amount = GameVar.PVC02_LEVEL*GameVar.get_swing_money_pvc02;
-			GameObject clone = (GameObject)Instantiate (Gold, don_pos_vec, Don.transform.rotation);
+			Instantiate(Gold, don_pos_vec, Don.transform.rotation);
 		}
 		else if ( GameVar.TONGRO_03 ){
 			//dollor
 			amount = GameVar.PVC03_LEVEL*GameVar.get_swing_money_pvc03;
-			GameObject clone = (GameObject)Instantiate (Dollor, don_pos_vec, Don.transform.rotation);
+			Instantiate(Dollor, don_pos_vec, Don.transform.rotation);
 		}
 		else if ( GameVar.TONGRO_04 ){
 			//bosuk
 			amount = GameVar.PVC04_LEVEL*GameVar.get_swing_money_pvc04;
-			GameObject clone = (GameObject)Instantiate (Bosuk, don_pos_vec, Don.transform.rotation);
+			Instantiate(Bosuk, don_pos_vec, Don.transform.rotation);
 		}
 		
 		//mana time

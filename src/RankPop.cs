@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 using GooglePlayGames;
 using GooglePlayGames.BasicApi;
 using UnityEngine;

@@ -43,7 +43,7 @@ public class SachePop : MonoBehaviour
 			this.eja_mount = 10000000;
 		}
 		// n0 formats with digit grouping and no decimals, e.g. 1000000 becomes 1,000,000.
-		this.eja_txt.text = "원금 : " + GameVar.SACHE_WONGUM.ToString("n0") + "원\n이자 : " + Mathf.Round((float)this.eja_mount).ToString("n0") + "원";
+		this.eja_txt.text = "원금 : " + GameVar.SACHE_WONGUM.ToString("n0") + "원\n이자 : " + Mathf.Round(this.eja_mount).ToString("n0") + "원";
 	}
 
 	public void eja()
@@ -51,9 +51,9 @@ public class SachePop : MonoBehaviour
 		SoundManager.GetInstance.PlaySound("button", false);
 		// COIN is never allowed to go negative; without enough money nothing changes except the
 		// alert.
-		if (GameVar.COIN >= (long)this.eja_mount)
+		if (GameVar.COIN >= this.eja_mount)
 		{
-			GameVar.COIN -= (long)this.eja_mount;
+			GameVar.COIN -= this.eja_mount;
 			this.aJungjaTouchManager.SuccessMessage("이자를 갚았습니다!");
 			if (!GameVar.TEST)
 			{
@@ -94,7 +94,7 @@ public class SachePop : MonoBehaviour
 		SoundManager.GetInstance.PlaySound("button", false);
 		// Deferring adds the interest to the principal, e.g. 100,000,000 plus 1,000,000 gives
 		// 101,000,000. Unlike the payment paths, this does not save.
-		GameVar.SACHE_WONGUM += (long)this.eja_mount;
+		GameVar.SACHE_WONGUM += this.eja_mount;
 		this.aJungjaTouchManager.AlertMessage("연체되었습니다!");
 		this.aUIManager.HideSachePop();
 	}
