@@ -41,7 +41,7 @@ public class BGManager : MonoBehaviour
         aUIManager = GameObject.FindGameObjectWithTag("ui_manager").GetComponent<UIManager>();
         dish_sprite = transform.FindChild("dish_obj").FindChild("dish").gameObject.GetComponent<tk2dSprite>();
         kim_sprite = transform.FindChild("kim").FindChild("obj").gameObject.GetComponent<tk2dSprite>();
-        ChangeWitch();
+        ChangeWhich();
         SetDish();
         SetKim();
 
@@ -99,14 +99,14 @@ public class BGManager : MonoBehaviour
         bg_move.SetActive(true);
         yield return new WaitForSeconds(3f);
         bg_move.SetActive(false);
-        ChangeWitch();
+        ChangeWhich();
     }
 
     /// <summary>
     /// Exactly one of the three location roots is active after this; an unmatched WHICH value
     /// leaves all of them unchanged.
     /// </summary>
-    private void ChangeWitch()
+    private void ChangeWhich()
     {
         if (GameVar.WHICH.Equals("hangang"))
         {
