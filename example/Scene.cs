@@ -1,5 +1,5 @@
-// Does the engine's part that Unity's scene file would: builds the game's scene in code with the
-// first commit's scripts and the new classes, joins their public fields, and plays typed commands.
+// Does the engine's part that Unity's scene file would: builds the game's scene in code with its
+// scripts, joins their public fields, and plays typed commands.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -3,11 +3,11 @@ using IgaworksUnityAOS;
 using UnityEngine;
 using Xunit;
 
-/// <summary>One short test a job of JOBS.md, played through the example's scene.</summary>
+/// <summary>One short test a job the game offers, played through the example's scene.</summary>
 public class JobTests : Play
 {
 	[Fact]
-	public void Job01_Start_FirstGameOpensTheIntroWhoseElevenLinesNextWalksAndCloses()
+	public void Start_FirstGameOpensTheIntroWhoseElevenLinesNextWalksAndCloses()
 	{
 		Start();
 		Do("wait 2");
@@ -24,7 +24,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job02_AutoEarning_DropsTheTiersCoinWhichClinksOnTheFloor()
+	public void AutoEarning_DropsTheTiersCoinWhichClinksOnTheFloor()
 	{
 		Start();
 		Do("wait 1");
@@ -39,7 +39,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job03_TapEarning_EachTapDropsACoinOnlyWhileThePanelIsOpen()
+	public void TapEarning_EachTapDropsACoinOnlyWhileThePanelIsOpen()
 	{
 		Start();
 		Do("click UIManager earn", "touch", "touch");
@@ -51,7 +51,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job04_ManaBoost_TakesAChargeAndMultipliesForTenSeconds()
+	public void ManaBoost_TakesAChargeAndMultipliesForTenSeconds()
 	{
 		Start();
 		Do("click JungjaTouchManager Mana");
@@ -69,7 +69,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job05_Upgrades_PayTheShownPriceAndRefreshTheTexts()
+	public void Upgrades_PayTheShownPriceAndRefreshTheTexts()
 	{
 		Start(() => GameVar.COIN = 100000);
 		Do("click UIManager upgrade", "click CtrUpgradeScroll upgrade00");
@@ -83,7 +83,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job06_Shop_BuyingTheSeedPlantsItAndSaves()
+	public void Shop_BuyingTheSeedPlantsItAndSaves()
 	{
 		Start(() => GameVar.COIN = 100000);
 		Do("click UIManager shop", "click CtrShopScroll BuyShop01");
@@ -95,7 +95,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job07_Conversations_OpenTheRightTalkAndOkSetsTheStoryAndMoves()
+	public void Conversations_OpenTheRightTalkAndOkSetsTheStoryAndMoves()
 	{
 		Start();
 		Do("click UIManager kim");
@@ -117,7 +117,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job08_CurrencyGod_PaysForTheNextTierAndShowsItsDish()
+	public void CurrencyGod_PaysForTheNextTierAndShowsItsDish()
 	{
 		Start(() => { GameVar.SOUL_MASTER = true; GameVar.TONGRO_01 = false; GameVar.TONGRO_02 = true; GameVar.PVC02_LEVEL = 50; GameVar.COIN = 5000000000; });
 		Do("click UIManager sky", "wait 1.1", "click UIManager god01");
@@ -131,7 +131,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job09_SkyView_TheSoulRisesThenTheCameraMovesUpAndBack()
+	public void SkyView_TheSoulRisesThenTheCameraMovesUpAndBack()
 	{
 		Start(() => GameVar.SOUL_MASTER = true);
 		Do("click UIManager sky", "wait 0.5");
@@ -147,7 +147,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job10_Travel_MovesAfterThreeSecondsAndSwapsThePlacesSpawners()
+	public void Travel_MovesAfterThreeSecondsAndSwapsThePlacesSpawners()
 	{
 		Start(() => GameVar.WHICH_CLEAR_INDEX = 2);
 		Do("click JungjaTouchManager go_office");
@@ -165,7 +165,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job11_Rain_EachShowerGrowsThePlantedCropOneStage()
+	public void Rain_EachShowerGrowsThePlantedCropOneStage()
 	{
 		Start(() => GameVar.GAMJA_SEED = 0);
 		Do("wait 20");
@@ -178,7 +178,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job12_Fishing_AfterTheFisherAsksHeShakesAndTappingHimWithTheBaitCatchesTheFish()
+	public void Fishing_AfterTheFisherAsksHeShakesAndTappingHimWithTheBaitCatchesTheFish()
 	{
 		Start(() => { GameVar.HANGANG_ASK_NASIKKUN = true; GameVar.YUNMOT = true; GameVar.DDUCKBAB = true; });
 		Do("click UIManager hangang_naksikkun");
@@ -194,7 +194,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job13_VendingMachine_DropsAColaAndTheTenthDrinkIsTheLast()
+	public void VendingMachine_DropsAColaAndTheTenthDrinkIsTheLast()
 	{
 		Start(() => { GameVar.WHICH = "seoul"; GameVar.WHICH_CLEAR_INDEX = 2; GameVar.JAPANGI = true; GameVar.KOLA_GET = 9; });
 		Do("click SeoulStuffManager Japangi_touch");
@@ -206,7 +206,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job14_LoanShark_ComesEvery200SecondsAndTakesTheInterest()
+	public void LoanShark_ComesEvery200SecondsAndTakesTheInterest()
 	{
 		Start(() => GameVar.COIN = 100000);
 		Do("wait 200");
@@ -219,7 +219,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job15_PcRoom_ACustomerWalksInAndSitsAtTheFirstFreeDesk()
+	public void PcRoom_ACustomerWalksInAndSitsAtTheFirstFreeDesk()
 	{
 		Start(Office);
 		Do("wait 12");
@@ -240,7 +240,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job16_Ending_ShowsSixSlidesTenSecondsEachThenCloses()
+	public void Ending_ShowsSixSlidesTenSecondsEachThenCloses()
 	{
 		Start();
 		Do("click UIManager ending");
@@ -252,7 +252,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job17_MissionHints_ShowTheHintsOfThePlacesStage()
+	public void MissionHints_ShowTheHintsOfThePlacesStage()
 	{
 		Start(() => GameVar.KIM_WANT_GAMJA = true);
 		Do("click UIManager mission");
@@ -263,7 +263,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job18_SidePanels_RankNeedsSignInSoundsMuteLinksOpenAndTheCouponIsRefused()
+	public void SidePanels_RankNeedsSignInSoundsMuteLinksOpenAndTheCouponIsRefused()
 	{
 		Start();
 		Do("click UIManager sound_coin", "click UIManager rank");
@@ -287,7 +287,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job19_Messages_TheMomentMessageHidesAfterTwoSecondsAndExplePopStaysUntilClosed()
+	public void Messages_TheMomentMessageHidesAfterTwoSecondsAndExplePopStaysUntilClosed()
 	{
 		Start();
 		Do("click JungjaTouchManager SuccessMessage 좋아요", "click JungjaTouchManager Set_ExplePop 설명");
@@ -300,7 +300,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job20_Ads_NoInterstitialShowsWhileNoneHasLoaded()
+	public void Ads_NoInterstitialShowsWhileNoneHasLoaded()
 	{
 		Start();
 		Do("wait 2");
@@ -308,7 +308,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job21_Saving_ARestartResumesTheSavedGameAndPlace()
+	public void Saving_ARestartResumesTheSavedGameAndPlace()
 	{
 		Start(() => GameVar.WHICH = "seoul");
 		Do("wait 1.5");
@@ -320,7 +320,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job22_EffectObjects_MoveAndRemoveThemselves()
+	public void EffectObjects_MoveAndRemoveThemselves()
 	{
 		Start();
 		foreach (string script in new[] { "Rain", "Line", "Coin", "UpText", "ParticleAutoDestruct", "Kola", "Forein", "Sheep", "STrain" })
